@@ -36,7 +36,7 @@ namespace usbLan
                     int num = usbPort.BytesToRead;
                     // Reads at readLen so each piece is appended. A reply longer than 512 bytes
                     // throws here, and the swallowed exception leaves only what was read so far.
-                    usbPort.Read(readBuf, readLen, num);
+                    if (num > 0) usbPort.Read(readBuf, readLen, num);
                     if (num == 0)
                     {
                         count++;
