@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO.Ports;
 using System.Net.Sockets;
 
@@ -181,8 +182,8 @@ namespace usbLan
         {
             // The fields are separated by "-", for example "AT:SetLoop 1-0-10-2-100-5;". A
             // negative value would add another "-" and shift every field after it. A decimal
-            // dwellTime is formatted with the current culture.
-            string sendStr = "AT:SetLoop " + channelNumber + "-" + startStep + "-" + stopStep + "-" + multiStepsize + "-" + dwellTime + "-" + loopCount + ";";
+            // dwellTime is formatted with the invariant culture, so 0.1 is sent as "0.1".
+            string sendStr = "AT:SetLoop " + channelNumber + "-" + startStep + "-" + stopStep + "-" + multiStepsize + "-" + dwellTime.ToString(CultureInfo.InvariantCulture) + "-" + loopCount + ";";
             string returnStr = Global1.sendOrderUSB(usbPort, sendStr);
             return returnStr;
         }
@@ -200,9 +201,9 @@ namespace usbLan
         /// <returns>MAX 31.5dB</returns>
         public static string setCycleTCP(Socket tcpConnect, int channelNumber, int startStep, int stopStep, int multiStepsize, double dwellTime, int loopCount)
         {
-            // This uses the same "-" separated layout as the USB version, so negative numbers or
-            // culture decimal commas change how the fields line up.
-            string sendStr = "AT:SetLoop " + channelNumber + "-" + startStep + "-" + stopStep + "-" + multiStepsize + "-" + dwellTime + "-" + loopCount + ";";
+            // This uses the same "-" separated layout as the USB version, so negative numbers
+            // change how the fields line up.
+            string sendStr = "AT:SetLoop " + channelNumber + "-" + startStep + "-" + stopStep + "-" + multiStepsize + "-" + dwellTime.ToString(CultureInfo.InvariantCulture) + "-" + loopCount + ";";
             string returnStr = Global1.sendOrderTCP(tcpConnect, sendStr);
             return returnStr;
         }

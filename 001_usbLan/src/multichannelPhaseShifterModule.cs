@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO.Ports;
 using System.Net.Sockets;
 
@@ -180,9 +181,9 @@ namespace usbLan
         public static string setCycleUSB(SerialPort usbPort, int channelNumber, int startStep, int stopStep, int multiStepsize, double dwellTime, int loopCount)
         {
             // The fields are separated by "-", for example "PS:SetLoop 1-0-10-2-100-5;". A
-            // negative value or a culture decimal comma in dwellTime changes how the fields are
-            // split.
-            string sendStr = "PS:SetLoop " + channelNumber + "-" + startStep + "-" + stopStep + "-" + multiStepsize + "-" + dwellTime + "-" + loopCount + ";";
+            // negative value changes how the fields are split; dwellTime is formatted with the
+            // invariant culture.
+            string sendStr = "PS:SetLoop " + channelNumber + "-" + startStep + "-" + stopStep + "-" + multiStepsize + "-" + dwellTime.ToString(CultureInfo.InvariantCulture) + "-" + loopCount + ";";
             string returnStr = Global1.sendOrderUSB(usbPort, sendStr);
             return returnStr;
         }
@@ -201,7 +202,7 @@ namespace usbLan
         public static string setCycleTCP(Socket tcpConnect, int channelNumber, int startStep, int stopStep, int multiStepsize, double dwellTime, int loopCount)
         {
             // Uses the same "-" separated layout as the USB version.
-            string sendStr = "PS:SetLoop " + channelNumber + "-" + startStep + "-" + stopStep + "-" + multiStepsize + "-" + dwellTime + "-" + loopCount + ";";
+            string sendStr = "PS:SetLoop " + channelNumber + "-" + startStep + "-" + stopStep + "-" + multiStepsize + "-" + dwellTime.ToString(CultureInfo.InvariantCulture) + "-" + loopCount + ";";
             string returnStr = Global1.sendOrderTCP(tcpConnect, sendStr);
             return returnStr;
         }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.IO.Ports;
 using System.Net.Sockets;
 
@@ -43,9 +44,9 @@ namespace usbLan
         /// <returns>MAX 384</returns>
         public static string cycleChannelUSB(SerialPort usbPort, int channelNumber, double period, double width)
         {
-            // The doubles are formatted with the current culture, so with a comma decimal
-            // separator 1.5 becomes "1,5". That would add an extra comma between the fields.
-            string sendStr = "SW:Sloop " + channelNumber + "," + period + "," + width + ";";
+            // The doubles are formatted with the invariant culture, so 1.5 is sent as "1.5"
+            // whatever the machine's decimal separator, and the fields stay apart.
+            string sendStr = "SW:Sloop " + channelNumber + "," + period.ToString(CultureInfo.InvariantCulture) + "," + width.ToString(CultureInfo.InvariantCulture) + ";";
             string returnStr = Global1.sendOrderUSB(usbPort, sendStr);
             return returnStr;
         }
@@ -60,9 +61,8 @@ namespace usbLan
         /// <returns>MAX 384</returns>
         public static string cycleChannelTCP(Socket tcpConnect, int channelNumber, double period, double width)
         {
-            // Has the same culture dependence as the USB version: the format of a decimal period
-            // or width depends on the thread culture.
-            string sendStr = "SW:Sloop " + channelNumber + "," + period + "," + width + ";";
+            // Formats a decimal period or width with the invariant culture, like the USB version.
+            string sendStr = "SW:Sloop " + channelNumber + "," + period.ToString(CultureInfo.InvariantCulture) + "," + width.ToString(CultureInfo.InvariantCulture) + ";";
             string returnStr = Global1.sendOrderTCP(tcpConnect, sendStr);
             return returnStr;
         }
@@ -81,7 +81,7 @@ namespace usbLan
             string sendStr = "SW:Mloop ";
             for (int i = 0; i < channelNumbers.Length; i++)
                 sendStr += channelNumbers[i] + ",";
-            sendStr += width + ";";
+            sendStr += width.ToString(CultureInfo.InvariantCulture) + ";";
             string returnStr = Global1.sendOrderUSB(usbPort, sendStr);
             return returnStr;
         }
@@ -100,7 +100,7 @@ namespace usbLan
             string sendStr = "SW:Mloop ";
             for (int i = 0; i < channelNumbers.Length; i++)
                 sendStr += channelNumbers[i] + ",";
-            sendStr += width + ";";
+            sendStr += width.ToString(CultureInfo.InvariantCulture) + ";";
             string returnStr = Global1.sendOrderTCP(tcpConnect, sendStr);
             return returnStr;
         }
