@@ -195,13 +195,13 @@ namespace usbLan.Tests
     public class serialTests : IClassFixture<serialLink>
     {
         [Fact]
-        public void serialPathCarriesCommandsEndToEnd()
+        public async Task serialPathCarriesCommandsEndToEnd()
         {
             testDevice.reset();
             Assert.Contains(serialLink.PORT, commonModule.getCOMnames());
             SerialPort usb = commonModule.openConnectUSB(serialLink.PORT, 115200);
             // A read that blocks after the reply would hang the run, so it is given 30 s.
-            Assert.True(Task.Run(() =>
+            Task commands = Task.Run(() =>
             {
                 Assert.Equal(device.IDENTITY, commonModule.getProductInformationUSB(usb));
                 Assert.Equal(device.MAC, commonModule.getMAC_USB(usb));
@@ -211,7 +211,9 @@ namespace usbLan.Tests
                 Assert.Equal(9600, testDevice.instrument.baudrate);
                 commonModule.resetDeviceUSB(usb);
                 Assert.Equal("0", AttenuatorModule.getCurrentSettingsUSB(usb));
-            }).Wait(30000));
+            });
+            Assert.Same(commands, await Task.WhenAny(commands, Task.Delay(30000)));
+            await commands;
             commonModule.closeConnectUSB(usb);
             Assert.False(usb.IsOpen);
         }
