@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.IO.Ports;
 using System.Linq;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using deviceStandIn;
@@ -13,6 +15,7 @@ namespace usbLan.Tests
     /// Drives each form as a user does, in Xvfb: it is shown, its controls are set and its buttons
     /// clicked, and each message box a click opens is read and closed.
     /// </summary>
+    [Collection("serial link")]
     public class formTests : IDisposable
     {
         readonly device instrument = testDevice.instrument;
@@ -159,6 +162,10 @@ namespace usbLan.Tests
             control<ComboBox>("cbbStopValue").SelectedIndex = 20;
             Assert.Equal(new[] { "Set cycle successful!" }, click("btStartCycle"));
             Assert.Equal("0-20-1-0.1-0", instrument.multiAttenuator.loop[2]);
+            // A refused setting is reported even though the start after it answers OK.
+            control<NumericUpDown>("nudMultiStep").Value = 100;
+            Assert.Equal(new[] { "Out of range parameters" }, click("btStartCycle"));
+            Assert.Equal("E5\r\nOK", control<TextBox>("tbReceiveCycle").Text);
 
             control<ComboBox>("cbbChannel").SelectedIndex = 2;
             Dictionary<string, string> replies = new Dictionary<string, string>
@@ -177,6 +184,33 @@ namespace usbLan.Tests
             click("btQuery");
             Assert.Equal("0,2,0,0,0,0,0,0", control<TextBox>("tbRecStr").Text);
             close();
+
+            // Closing the form closes the link it holds.
+            click("btConnect");
+            Socket link = control<Socket>("tcpConnect");
+            Assert.True(link.Connected);
+            form.Close();
+            Assert.False(link.Connected);
+        }
+
+        [Fact]
+        public void connectFailsPlainlyAndCloseReleasesTheOpenLink()
+        {
+            form = new switchForm();
+            form.Show();
+            click("rbLan");
+            control<TextBox>("tbDeviceIP").Text = "";
+            Assert.Equal(new[] { "Connect failure!" }, click("btConnect"));
+
+            // Picking the other interface while connected still closes the serial port.
+            click("rbUSB");
+            control<ComboBox>("cbbCOMx").Text = serialLink.PORT;
+            Assert.Empty(click("btConnect"));
+            Assert.Equal(device.IDENTITY, control<TextBox>("tbDeviceInfos").Text);
+            SerialPort usb = control<SerialPort>("usbPort");
+            click("rbLan");
+            close();
+            Assert.False(usb.IsOpen);
         }
     }
 }

@@ -35,7 +35,7 @@ namespace usbLan
                 {
                     int num = usbPort.BytesToRead;
                     // Reads at readLen so each piece is appended. A reply longer than 512 bytes
-                    // throws here, and the swallowed exception leaves only what was read so far.
+                    // throws here.
                     if (num > 0) usbPort.Read(readBuf, readLen, num);
                     if (num == 0)
                     {
@@ -48,14 +48,16 @@ namespace usbLan
             }
             catch
             {
+                // A read error or an overlong reply reaches the caller, not a shortened reply.
+                throw;
             }
             // Only the trailing newline is removed; any other line ending stays in the string.
             return Encoding.UTF8.GetString(readBuf, 0, readLen).TrimEnd('\n');
         }
 
         /// <summary>
-        /// Sends a command over TCP and collects the reply. A failed send is swallowed, and the
-        /// method still waits for a reply.
+        /// Sends a command over TCP and collects the reply. A failed send throws to the caller, as
+        /// no reply can follow it.
         /// </summary>
         public static string sendOrderTCP(Socket tcpConnect, string sendStr)
         {
@@ -66,7 +68,7 @@ namespace usbLan
             }
             catch
             {
-                Thread.Sleep(10);
+                throw;
             }
             tcpConnect.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReceiveTimeout, 100);
             string getMsg = "";

@@ -54,7 +54,8 @@ namespace usbLan
         /// <param name="usbPort">Serial port instance</param>
         public static void closeConnectUSB(SerialPort usbPort)
         {
-            usbPort.Close();
+            // A connection that was never opened (null) has nothing to close.
+            if (usbPort != null) usbPort.Close();
         }
 
         /// <summary>
@@ -185,7 +186,7 @@ namespace usbLan
         /// <param name="tcpConnect">TCP/IP connection instance</param>
         public static void closeConnectTCP(Socket tcpConnect)
         {
-            tcpConnect.Close();
+            if (tcpConnect != null) tcpConnect.Close();
         }
 
         /// <summary>

@@ -81,7 +81,8 @@ namespace TestDll.controlInterface
 
         private void btConnectDevice_Click(object sender, EventArgs e)
         {
-            if (rbUSB.Checked)
+            // Connecting uses the interface selected now; closing, the one that is open.
+            if (btConnect.Text == "Connect Device" ? rbUSB.Checked : usbPort != null && usbPort.IsOpen)
             {
                 // The button text doubles as the connection state. These strings must match the
                 // ones set here and in the designer exactly.

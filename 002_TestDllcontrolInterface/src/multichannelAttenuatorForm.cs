@@ -173,9 +173,9 @@ namespace TestDll.controlInterface
         /// </summary>
         private void btConnect_Click(object sender, EventArgs e)
         {
-            // Which link is used is decided by rbUSB at each click, not by the interface that was
-            // active when the connection was made.
-            if (rbUSB.Checked)
+            // Connecting uses the interface that rbUSB selects at this click; closing uses the one
+            // that is open, even if the other interface has been selected since.
+            if (btConnect.Text == "Connect Device" ? rbUSB.Checked : usbPort != null && usbPort.IsOpen)
             {
                 if (btConnect.Text == "Connect Device")
                 {
@@ -580,16 +580,18 @@ namespace TestDll.controlInterface
         }
 
         /// <summary>
-        /// Only an exact match of the whole text to one of e2Strings counts as a device error. Any
-        /// other text, including an empty string or several replies joined by line breaks, returns
-        /// rightHints.
+        /// Only an exact match of a whole reply to one of e2Strings counts as a device error; replies
+        /// joined by line breaks are checked one by one, and the first error found is described. Any
+        /// other text, including an empty string, returns rightHints.
         /// </summary>
         private string checkReceiveString(string recStr, string rightHints)
         {
             string hintStr = "";
-            if (Array.IndexOf(e2Strings, recStr) >= 0)
+            string errorStr = Array.Find(recStr.Split(new string[] { "\r\n" }, StringSplitOptions.None),
+                                         reply => Array.IndexOf(e2Strings, reply) >= 0);
+            if (errorStr != null)
             {
-                hintStr = commonModule.queryErrorDescription(recStr);
+                hintStr = commonModule.queryErrorDescription(errorStr);
             }
             else
             {
@@ -608,6 +610,12 @@ namespace TestDll.controlInterface
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                // A connection still open when the form goes is closed with it.
+                usbLan.commonModule.closeConnectUSB(usbPort);
+                usbLan.commonModule.closeConnectTCP(tcpConnect);
             }
             base.Dispose(disposing);
         }

@@ -78,7 +78,8 @@ namespace TestDll.controlInterface
         }
         private void btConnectDevice_Click(object sender, EventArgs e)
         {
-            if (rbUSB.Checked)
+            // Connecting uses the interface selected now; closing, the one that is open.
+            if (btConnect.Text == "Connect Device" ? rbUSB.Checked : usbPort != null && usbPort.IsOpen)
             {
                 // The button caption is the only record of connection state. Changing either
                 // caption string breaks the open/close toggle.

@@ -17,6 +17,12 @@ namespace TestDll.controlInterface
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                // A connection still open when the form goes is closed with it.
+                usbLan.commonModule.closeConnectUSB(usbPort);
+                usbLan.commonModule.closeConnectTCP(tcpConnect);
+            }
             base.Dispose(disposing);
         }
 

@@ -11,7 +11,8 @@ namespace TestDll.controlInterface
     {
         /// <summary>
         /// Only one of these two connections is used per call, picked by rbUSB.Checked at the
-        /// moment of the call, not by the interface that was chosen when connecting.
+        /// moment of the call, not by the interface that was chosen when connecting; only closing
+        /// the connection picks the one that is open.
         /// </summary>
         SerialPort usbPort = null;
         Socket tcpConnect = null;
@@ -53,7 +54,8 @@ namespace TestDll.controlInterface
             string[] comNames = commonModule.getCOMnames();
             for (int i = 0; i < comNames.Length; i++)
                 cbbCOMx.Items.Add(comNames[i]);
-            cbbCOMx.Text = comNames[0];
+            if (comNames.Length > 0)
+                cbbCOMx.Text = comNames[0];
         }
 
         private void btRefreshLocalIP_Click(object sender, EventArgs e)
@@ -62,7 +64,8 @@ namespace TestDll.controlInterface
             string[] ipsArray = commonModule.getLocalIPs();
             for (int i = 0; i < ipsArray.Length; i++)
                 cbbLocalIP.Items.Add(ipsArray[i]);
-            cbbLocalIP.Text = ipsArray[0];
+            if (ipsArray.Length > 0)
+                cbbLocalIP.Text = ipsArray[0];
         }
 
         private void rbUSB_Click(object sender, EventArgs e)
@@ -85,7 +88,8 @@ namespace TestDll.controlInterface
         /// </summary>
         private void btConnectDevice_Click(object sender, EventArgs e)
         {
-            if (rbUSB.Checked)
+            // Connecting uses the interface selected now; closing, the one that is open.
+            if (btConnect.Text == "Connect Device" ? rbUSB.Checked : usbPort != null && usbPort.IsOpen)
             {
                 if (btConnect.Text == "Connect Device")
                 {
