@@ -6,7 +6,8 @@
 # the shim preloaded. Without a display it runs in Xvfb.
 #   bash stubs/start.sh switchForm
 set -eu
-[ -n "${DISPLAY:-}" ] || exec xvfb-run -a bash "$0" "$@"
+# -noreset as in tests/run.sh: no reset that could drop the form's display connection.
+[ -n "${DISPLAY:-}" ] || exec xvfb-run -a -s "-screen 0 1280x1024x24 -noreset" bash "$0" "$@"
 here=$(cd "$(dirname "$0")" && pwd)
 out=$here/bin/Debug/net48
 program=$here/../002_TestDllcontrolInterface/bin/Debug/net48/TestDllcontrolInterface.exe

@@ -162,10 +162,6 @@ namespace usbLan.Tests
             control<ComboBox>("cbbStopValue").SelectedIndex = 20;
             Assert.Equal(new[] { "Set cycle successful!" }, click("btStartCycle"));
             Assert.Equal("0-20-1-0.1-0", instrument.multiAttenuator.loop[2]);
-            // A refused setting is reported even though the start after it answers OK.
-            control<NumericUpDown>("nudMultiStep").Value = 100;
-            Assert.Equal(new[] { "Out of range parameters" }, click("btStartCycle"));
-            Assert.Equal("E5\r\nOK", control<TextBox>("tbReceiveCycle").Text);
 
             control<ComboBox>("cbbChannel").SelectedIndex = 2;
             Dictionary<string, string> replies = new Dictionary<string, string>

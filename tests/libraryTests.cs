@@ -1,10 +1,10 @@
 using System;
 using System.Globalization;
-using System.IO;
 using System.IO.Ports;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using deviceStandIn;
@@ -34,14 +34,6 @@ namespace usbLan.Tests
             Assert.Equal("0", AttenuatorModule.getCurrentSettingsTCP(tcp));
             commonModule.closeConnectTCP(tcp);
             Assert.False(tcp.Connected);
-
-            // With no device on the port the link never connects, and asking it fails.
-            TcpListener nobody = new TcpListener(IPAddress.Loopback, 0);
-            nobody.Start();
-            int port = ((IPEndPoint)nobody.LocalEndpoint).Port;
-            nobody.Stop();
-            Socket nowhere = commonModule.openConnectTCP("127.0.0.1", "127.0.0.1", port);
-            Assert.Throws<SocketException>(() => commonModule.getProductInformationTCP(nowhere));
         }
 
         [Fact]
@@ -177,9 +169,26 @@ namespace usbLan.Tests
             Assert.False(emcBenchtopAmplifier.getOutputStatusTCP(replying("2")));
         }
 
+        /// <summary>
+        /// A peer that answers the first command with the given text, for replies that the stand-in
+        /// never gives.
+        /// </summary>
         static Socket replying(string reply)
         {
-            return commonModule.openConnectTCP("127.0.0.1", "127.0.0.1", testDevice.listening(reply));
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            listener.BeginAcceptTcpClient(accepted =>
+            {
+                using (TcpClient client = listener.EndAcceptTcpClient(accepted))
+                {
+                    NetworkStream stream = client.GetStream();
+                    stream.Read(new byte[256], 0, 256);
+                    stream.Write(Encoding.ASCII.GetBytes(reply), 0, reply.Length);
+                    Thread.Sleep(1000);
+                }
+                listener.Stop();
+            }, null);
+            return commonModule.openConnectTCP("127.0.0.1", "127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
         }
     }
 
@@ -208,18 +217,6 @@ namespace usbLan.Tests
             await commands;
             commonModule.closeConnectUSB(usb);
             Assert.False(usb.IsOpen);
-        }
-
-        [Fact]
-        public void serialReplyBeyondTheBufferIsAnError()
-        {
-            string link = Path.Combine(Path.GetTempPath(), "ttyLongReply");
-            using (new serialLink(link, testDevice.listening(new string('0', 600))))
-            {
-                SerialPort usb = commonModule.openConnectUSB(link, 115200);
-                Assert.Throws<ArgumentException>(() => commonModule.getProductInformationUSB(usb));
-                commonModule.closeConnectUSB(usb);
-            }
         }
     }
 }

@@ -6,6 +6,8 @@ set -eu
 cd "$(dirname "$0")/.."
 dotnet build rfControl.slnx -nologo -v q
 packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')
-xvfb-run -a env LD_PRELOAD="$PWD/stubs/bin/Debug/net48/modemShim.so" \
+# -noreset: Xvfb would reset when the first, short display connection of Mono's forms closes, and
+# drop the forms' own connection if it came during that reset.
+xvfb-run -a -s "-screen 0 1280x1024x24 -noreset" env LD_PRELOAD="$PWD/stubs/bin/Debug/net48/modemShim.so" \
     mono "${packages%/}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
     tests/bin/Debug/net48/usbLan.Tests.dll -parallel none "$@"

@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Text;
 using System.Threading;
 using deviceStandIn;
 using Xunit;
@@ -34,28 +33,6 @@ namespace usbLan.Tests
             reset();
             return commonModule.openConnectTCP("127.0.0.1", "127.0.0.1", port);
         }
-
-        /// <summary>
-        /// A peer on a free port of 127.0.0.1 that answers the first command with the given text,
-        /// for replies that the stand-in never gives; returns the port.
-        /// </summary>
-        public static int listening(string reply)
-        {
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            listener.BeginAcceptTcpClient(accepted =>
-            {
-                using (TcpClient client = listener.EndAcceptTcpClient(accepted))
-                {
-                    NetworkStream stream = client.GetStream();
-                    stream.Read(new byte[256], 0, 256);
-                    stream.Write(Encoding.ASCII.GetBytes(reply), 0, reply.Length);
-                    Thread.Sleep(1000);
-                }
-                listener.Stop();
-            }, null);
-            return ((IPEndPoint)listener.LocalEndpoint).Port;
-        }
     }
 
     /// <summary>
@@ -75,19 +52,12 @@ namespace usbLan.Tests
         public const string PORT = "/dev/ttyUSB0";
         readonly Process socat;
 
-        public serialLink() : this(PORT, testDevice.port)
+        public serialLink()
         {
-        }
-
-        /// <summary>
-        /// Bridges a pty at link to the given port of 127.0.0.1.
-        /// </summary>
-        internal serialLink(string link, int port)
-        {
-            if (File.Exists(link))
-                throw new InvalidOperationException(link + " is bridged already (stubs/start.sh?): stop that socat first");
-            socat = Process.Start(new ProcessStartInfo("socat", "pty,link=" + link + ",raw,echo=0 tcp:127.0.0.1:" + port) { UseShellExecute = false });
-            for (int i = 0; i < 50 && !File.Exists(link); i++)
+            if (File.Exists(PORT))
+                throw new InvalidOperationException(PORT + " is bridged already (stubs/start.sh?): stop that socat first");
+            socat = Process.Start(new ProcessStartInfo("socat", "pty,link=" + PORT + ",raw,echo=0 tcp:127.0.0.1:" + testDevice.port) { UseShellExecute = false });
+            for (int i = 0; i < 50 && !File.Exists(PORT); i++)
                 Thread.Sleep(100);
         }
 
