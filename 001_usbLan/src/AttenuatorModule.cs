@@ -16,7 +16,7 @@ namespace usbLan
             // The step is an integer count of steps, not dB. The resulting attenuation depends on
             // the step size reported by AT:ATTS?.
             string sendStr = "AT:ATT " + step + ";";
-            string returnStr = Global1.sendOrderUSB(usbPort, sendStr);
+            string returnStr = Global.sendOrderUSB(usbPort, sendStr);
             return returnStr;
         }
 
@@ -31,7 +31,7 @@ namespace usbLan
             // Sends the step count unchecked; a value out of range is left for the instrument to
             // reject.
             string sendStr = "AT:ATT " + step + ";";
-            string returnStr = Global1.sendOrderTCP(tcpConnect, sendStr);
+            string returnStr = Global.sendOrderTCP(tcpConnect, sendStr);
             return returnStr;
         }
 
@@ -42,7 +42,7 @@ namespace usbLan
         public static string getCurrentSettingsUSB(SerialPort usbPort)
         {
             string sendStr = "AT:ATT?;";
-            string returnStr = Global1.sendOrderUSB(usbPort, sendStr);
+            string returnStr = Global.sendOrderUSB(usbPort, sendStr);
             return returnStr;
         }
 
@@ -53,7 +53,7 @@ namespace usbLan
         public static string getCurrentSettingsTCP(Socket tcpConnect)
         {
             string sendStr = "AT:ATT?;";
-            string returnStr = Global1.sendOrderTCP(tcpConnect, sendStr);
+            string returnStr = Global.sendOrderTCP(tcpConnect, sendStr);
             return returnStr;
         }
 
@@ -67,7 +67,7 @@ namespace usbLan
             // Reads the step size, which gives the dB value of one step passed to
             // setAttenuationStep.
             string sendStr = "AT:ATTS?;";
-            string returnStr = Global1.sendOrderUSB(usbPort, sendStr);
+            string returnStr = Global.sendOrderUSB(usbPort, sendStr);
             return returnStr;
         }
 
@@ -79,7 +79,7 @@ namespace usbLan
         public static string getStepsizeTCP(Socket tcpConnect)
         {
             string sendStr = "AT:ATTS?;";
-            string returnStr = Global1.sendOrderTCP(tcpConnect, sendStr);
+            string returnStr = Global.sendOrderTCP(tcpConnect, sendStr);
             return returnStr;
         }
     }

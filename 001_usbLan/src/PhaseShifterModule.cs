@@ -16,7 +16,7 @@ namespace usbLan
             // The step is an integer count. The phase in degrees is this count times the step size
             // reported by PS:PSS?.
             string sendStr = "PS:PS " + step + ";";
-            string returnStr = Global1.sendOrderUSB(usbPort, sendStr);
+            string returnStr = Global.sendOrderUSB(usbPort, sendStr);
             return returnStr;
         }
 
@@ -31,7 +31,7 @@ namespace usbLan
             // Sends the step count unchecked; a value out of range is left for the instrument to
             // reject.
             string sendStr = "PS:PS " + step + ";";
-            string returnStr = Global1.sendOrderTCP(tcpConnect, sendStr);
+            string returnStr = Global.sendOrderTCP(tcpConnect, sendStr);
             return returnStr;
         }
 
@@ -43,7 +43,7 @@ namespace usbLan
         public static string getCurrentSettingsUSB(SerialPort usbPort)
         {
             string sendStr = "PS:PS?;";
-            string returnStr = Global1.sendOrderUSB(usbPort, sendStr);
+            string returnStr = Global.sendOrderUSB(usbPort, sendStr);
             return returnStr;
         }
 
@@ -55,7 +55,7 @@ namespace usbLan
         public static string getCurrentSettingsTCP(Socket tcpConnect)
         {
             string sendStr = "PS:PS?;";
-            string returnStr = Global1.sendOrderTCP(tcpConnect, sendStr);
+            string returnStr = Global.sendOrderTCP(tcpConnect, sendStr);
             return returnStr;
         }
 
@@ -69,7 +69,7 @@ namespace usbLan
             // Reads the step size, which gives the degrees of one step passed to
             // setPhaseValueStep.
             string sendStr = "PS:PSS?;";
-            string returnStr = Global1.sendOrderUSB(usbPort, sendStr);
+            string returnStr = Global.sendOrderUSB(usbPort, sendStr);
             return returnStr;
         }
 
@@ -81,7 +81,7 @@ namespace usbLan
         public static string getStepsizeTCP(Socket tcpConnect)
         {
             string sendStr = "PS:PSS?;";
-            string returnStr = Global1.sendOrderTCP(tcpConnect, sendStr);
+            string returnStr = Global.sendOrderTCP(tcpConnect, sendStr);
             return returnStr;
         }
     }

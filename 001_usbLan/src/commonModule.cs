@@ -66,7 +66,7 @@ namespace usbLan
         public static string getProductInformationUSB(SerialPort usbPort)
         {
             string sendStr = "*IDN?;";
-            string returnStr = Global1.sendOrderUSB(usbPort, sendStr);
+            string returnStr = Global.sendOrderUSB(usbPort, sendStr);
             return returnStr;
         }
 
@@ -90,7 +90,7 @@ namespace usbLan
         public static string getMAC_USB(SerialPort usbPort)
         {
             string sendStr = "GetMAC?;";
-            string returnStr = Global1.sendOrderUSB(usbPort, sendStr);
+            string returnStr = Global.sendOrderUSB(usbPort, sendStr);
             return returnStr;
         }
 
@@ -104,7 +104,7 @@ namespace usbLan
             // The reply travels at the old rate. After this, the port has to be reopened at the
             // new baudrate to keep talking to the instrument.
             string sendStr = "SetBaudrate " + baudrate + ";";
-            string returnStr = Global1.sendOrderUSB(usbPort, sendStr);
+            string returnStr = Global.sendOrderUSB(usbPort, sendStr);
             return returnStr;
         }
 
@@ -197,7 +197,7 @@ namespace usbLan
         public static string getProductInformationTCP(Socket tcpConnect)
         {
             string sendStr = "*IDN?;";
-            string returnStr = Global1.sendOrderTCP(tcpConnect, sendStr);
+            string returnStr = Global.sendOrderTCP(tcpConnect, sendStr);
             return returnStr;
         }
 
@@ -221,7 +221,7 @@ namespace usbLan
         public static string getMAC_TCP(Socket tcpConnect)
         {
             string sendStr = "GetMAC?;";
-            string returnStr = Global1.sendOrderTCP(tcpConnect, sendStr);
+            string returnStr = Global.sendOrderTCP(tcpConnect, sendStr);
             return returnStr;
         }
     }

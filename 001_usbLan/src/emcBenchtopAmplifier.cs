@@ -25,7 +25,7 @@ namespace usbLan
 
             // The reply is returned raw, without trimming or parsing, so callers see any NUL
             // padding the transport leaves.
-            string receiveString = Global1.sendOrderUSB(usbPort, orderSet);
+            string receiveString = Global.sendOrderUSB(usbPort, orderSet);
             return receiveString;
         }
 
@@ -38,7 +38,7 @@ namespace usbLan
         {
             string orderSet = "EMC:SetOutputStatus " + (status ? "1" : "0") + ";";
 
-            string receiveString = Global1.sendOrderTCP(tcpConnect, orderSet);
+            string receiveString = Global.sendOrderTCP(tcpConnect, orderSet);
             return receiveString;
         }
 
@@ -55,7 +55,7 @@ namespace usbLan
             // digits are rounded, not truncated.
             string orderSet = "EMC:SetFreq " + frequency.ToString("F3", CultureInfo.InvariantCulture) + ";";
 
-            string receiveString = Global1.sendOrderUSB(usbPort, orderSet);
+            string receiveString = Global.sendOrderUSB(usbPort, orderSet);
             return receiveString;
         }
 
@@ -69,7 +69,7 @@ namespace usbLan
         {
             string orderSet = "EMC:SetFreq " + frequency.ToString("F3", CultureInfo.InvariantCulture) + ";";
 
-            string receiveString = Global1.sendOrderTCP(tcpConnect, orderSet);
+            string receiveString = Global.sendOrderTCP(tcpConnect, orderSet);
             return receiveString;
         }
 
@@ -85,7 +85,7 @@ namespace usbLan
             // format, and 10 goes out as "10.0".
             string orderSet = "EMC:SetATT " + attenuation.ToString("F1", CultureInfo.InvariantCulture) + ";";
 
-            string receiveString = Global1.sendOrderUSB(usbPort, orderSet);
+            string receiveString = Global.sendOrderUSB(usbPort, orderSet);
             return receiveString;
         }
 
@@ -99,7 +99,7 @@ namespace usbLan
         {
             string orderSet = "EMC:SetATT " + attenuation.ToString("F1", CultureInfo.InvariantCulture) + ";";
 
-            string receiveString = Global1.sendOrderTCP(tcpConnect, orderSet);
+            string receiveString = Global.sendOrderTCP(tcpConnect, orderSet);
             return receiveString;
         }
 
@@ -115,7 +115,7 @@ namespace usbLan
             // sign, as in "-3.5".
             string orderSet = "EMC:SetOutPower " + outputPower.ToString("F1", CultureInfo.InvariantCulture) + ";";
 
-            string receiveString = Global1.sendOrderUSB(usbPort, orderSet);
+            string receiveString = Global.sendOrderUSB(usbPort, orderSet);
             return receiveString;
         }
 
@@ -129,7 +129,7 @@ namespace usbLan
         {
             string orderSet = "EMC:SetOutPower " + outputPower.ToString("F1", CultureInfo.InvariantCulture) + ";";
 
-            string receiveString = Global1.sendOrderTCP(tcpConnect, orderSet);
+            string receiveString = Global.sendOrderTCP(tcpConnect, orderSet);
             return receiveString;
         }
 
@@ -143,7 +143,7 @@ namespace usbLan
         {
             string orderSet = "EMC:SetAlcStatus " + (status ? "1" : "0") + ";";
 
-            string receiveString = Global1.sendOrderUSB(usbPort, orderSet);
+            string receiveString = Global.sendOrderUSB(usbPort, orderSet);
             return receiveString;
         }
 
@@ -157,7 +157,7 @@ namespace usbLan
         {
             string orderSet = "EMC:SetAlcStatus " + (status ? "1" : "0") + ";";
 
-            string receiveString = Global1.sendOrderTCP(tcpConnect, orderSet);
+            string receiveString = Global.sendOrderTCP(tcpConnect, orderSet);
             return receiveString;
         }
 
@@ -171,7 +171,7 @@ namespace usbLan
         {
             string orderSet = "EMC:GetOutputStatus?;";
 
-            string receiveString = Global1.sendOrderUSB(usbPort, orderSet);
+            string receiveString = Global.sendOrderUSB(usbPort, orderSet);
             // Trailing NUL characters are stripped before parsing, because Convert.ToInt32 throws
             // FormatException on them; any reply other than the integer 1, such as "0" or "2",
             // reads as off.
@@ -187,7 +187,7 @@ namespace usbLan
         {
             string orderSet = "EMC:GetOutputStatus?;";
 
-            string receiveString = Global1.sendOrderTCP(tcpConnect, orderSet);
+            string receiveString = Global.sendOrderTCP(tcpConnect, orderSet);
 
             return (Convert.ToInt32(receiveString.TrimEnd('\0')) == 1);
         }
@@ -201,7 +201,7 @@ namespace usbLan
         {
             string orderSet = "EMC:GetFreq?;";
 
-            string receiveString = Global1.sendOrderUSB(usbPort, orderSet);
+            string receiveString = Global.sendOrderUSB(usbPort, orderSet);
             // Unlike the status getters, no NUL characters are trimmed here, so a reply padded
             // with them makes Convert.ToDecimal throw FormatException; the invariant culture means
             // "1000.500" parses with a dot whatever the machine's locale.
@@ -217,7 +217,7 @@ namespace usbLan
         {
             string orderSet = "EMC:GetFreq?;";
 
-            string receiveString = Global1.sendOrderTCP(tcpConnect, orderSet);
+            string receiveString = Global.sendOrderTCP(tcpConnect, orderSet);
             return (Convert.ToDecimal(receiveString, CultureInfo.InvariantCulture));
         }
 
@@ -230,7 +230,7 @@ namespace usbLan
         {
             string orderSet = "EMC:GetATT?;";
 
-            string receiveString = Global1.sendOrderUSB(usbPort, orderSet);
+            string receiveString = Global.sendOrderUSB(usbPort, orderSet);
             return (Convert.ToDecimal(receiveString, CultureInfo.InvariantCulture));
         }
 
@@ -243,7 +243,7 @@ namespace usbLan
         {
             string orderSet = "EMC:GetATT?;";
 
-            string receiveString = Global1.sendOrderTCP(tcpConnect, orderSet);
+            string receiveString = Global.sendOrderTCP(tcpConnect, orderSet);
 
             return (Convert.ToDecimal(receiveString, CultureInfo.InvariantCulture));
         }
@@ -257,7 +257,7 @@ namespace usbLan
         {
             string orderSet = "EMC:GetInPower?;";
 
-            string receiveString = Global1.sendOrderUSB(usbPort, orderSet);
+            string receiveString = Global.sendOrderUSB(usbPort, orderSet);
             // The input power is returned as raw text rather than parsed, so NUL padding and the
             // device's own formatting reach the caller unchanged.
             return receiveString;
@@ -272,7 +272,7 @@ namespace usbLan
         {
             string orderSet = "EMC:GetInPower?;";
 
-            string receiveString = Global1.sendOrderTCP(tcpConnect, orderSet);
+            string receiveString = Global.sendOrderTCP(tcpConnect, orderSet);
             return receiveString;
         }
 
@@ -285,7 +285,7 @@ namespace usbLan
         {
             string orderSet = "EMC:GetOutPower?;";
 
-            string receiveString = Global1.sendOrderUSB(usbPort, orderSet);
+            string receiveString = Global.sendOrderUSB(usbPort, orderSet);
             return (Convert.ToDecimal(receiveString, CultureInfo.InvariantCulture));
         }
 
@@ -298,7 +298,7 @@ namespace usbLan
         {
             string orderSet = "EMC:GetOutPower?;";
 
-            string receiveString = Global1.sendOrderTCP(tcpConnect, orderSet);
+            string receiveString = Global.sendOrderTCP(tcpConnect, orderSet);
             return (Convert.ToDecimal(receiveString, CultureInfo.InvariantCulture));
         }
 
@@ -312,7 +312,7 @@ namespace usbLan
         {
             string orderSet = "EMC:GetAlcStatus?;";
 
-            string receiveString = Global1.sendOrderUSB(usbPort, orderSet);
+            string receiveString = Global.sendOrderUSB(usbPort, orderSet);
             string[] arrString = receiveString.Split(',');
             // The reply must hold at least two comma-separated fields, "status,power"; with no
             // comma arrString has one element and arrString[1] throws IndexOutOfRangeException
@@ -334,7 +334,7 @@ namespace usbLan
         {
             string orderSet = "EMC:GetAlcStatus?;";
 
-            string receiveString = Global1.sendOrderTCP(tcpConnect, orderSet);
+            string receiveString = Global.sendOrderTCP(tcpConnect, orderSet);
             string[] arrString = receiveString.Split(',');
             // Same two-field "status,power" layout as the USB version; a reply without a comma
             // throws IndexOutOfRangeException on the next line.
@@ -354,7 +354,7 @@ namespace usbLan
             // power getter.
             string orderSet = "EMC:GetOutVSWR?;";
 
-            string receiveString = Global1.sendOrderUSB(usbPort, orderSet);
+            string receiveString = Global.sendOrderUSB(usbPort, orderSet);
 
             return receiveString;
         }
@@ -368,7 +368,7 @@ namespace usbLan
         {
             string orderSet = "EMC:GetOutVSWR?;";
 
-            string receiveString = Global1.sendOrderTCP(tcpConnect, orderSet);
+            string receiveString = Global.sendOrderTCP(tcpConnect, orderSet);
 
             return receiveString;
         }
@@ -382,7 +382,7 @@ namespace usbLan
         {
             string orderSet = "EMC:GetTemp?;";
 
-            string receiveString = Global1.sendOrderUSB(usbPort, orderSet);
+            string receiveString = Global.sendOrderUSB(usbPort, orderSet);
             return (Convert.ToDecimal(receiveString, CultureInfo.InvariantCulture));
         }
 
@@ -395,7 +395,7 @@ namespace usbLan
         {
             string orderSet = "EMC:GetTemp?;";
 
-            string receiveString = Global1.sendOrderTCP(tcpConnect, orderSet);
+            string receiveString = Global.sendOrderTCP(tcpConnect, orderSet);
             return (Convert.ToDecimal(receiveString, CultureInfo.InvariantCulture));
         }
 
@@ -410,7 +410,7 @@ namespace usbLan
 
             // Only the USB range readers trim NUL padding before splitting; the TCP twin and the
             // attenuation range readers parse the raw reply.
-            string receiveString = Global1.sendOrderUSB(usbPort, orderSet).TrimEnd('\0');
+            string receiveString = Global.sendOrderUSB(usbPort, orderSet).TrimEnd('\0');
             // The reply is split on '-', for example "10-6000" gives 10 and 6000, so a negative
             // bound like "-10-0" splits into an empty first field and FormatException is thrown.
             // Only the first two fields are read; any further ones are ignored.
@@ -430,7 +430,7 @@ namespace usbLan
         {
             string orderSet = "EMC:GetFreqRange?;";
 
-            string receiveString = Global1.sendOrderTCP(tcpConnect, orderSet);
+            string receiveString = Global.sendOrderTCP(tcpConnect, orderSet);
             // No NUL trimming here, so a padded upper bound throws FormatException on parse.
             string[] arrString = receiveString.Split('-');
             decimal[] frequency_range = new decimal[2];
@@ -448,7 +448,7 @@ namespace usbLan
         {
             string orderSet = "EMC:GetAttRange?;";
 
-            string receiveString = Global1.sendOrderUSB(usbPort, orderSet);
+            string receiveString = Global.sendOrderUSB(usbPort, orderSet);
             // Same "low-high" split as the frequency range; the array is named frequency_range but
             // holds the attenuation bounds, with element 0 as the low end and element 1 as the
             // high end.
@@ -468,7 +468,7 @@ namespace usbLan
         {
             string orderSet = "EMC:GetAttRange?;";
 
-            string receiveString = Global1.sendOrderTCP(tcpConnect, orderSet);
+            string receiveString = Global.sendOrderTCP(tcpConnect, orderSet);
             string[] arrString = receiveString.Split('-');
             decimal[] frequency_range = new decimal[2];
             frequency_range[0] = Convert.ToDecimal(arrString[0], CultureInfo.InvariantCulture);
@@ -487,7 +487,7 @@ namespace usbLan
             string orderSet = "EMC:GetAlarm?;";
             // Trim removes NUL characters from both ends, while the TCP version returns the reply
             // untouched, so the two variants can return different strings for the same alarm.
-            string receiveString = Global1.sendOrderUSB(usbPort, orderSet).Trim('\0');
+            string receiveString = Global.sendOrderUSB(usbPort, orderSet).Trim('\0');
             return receiveString;
         }
         /// <summary>
@@ -498,7 +498,7 @@ namespace usbLan
         public static string getAlarmTCP(Socket tcpConnect)
         {
             string orderSet = "EMC:GetAlarm?;";
-            string receiveString = Global1.sendOrderTCP(tcpConnect, orderSet);
+            string receiveString = Global.sendOrderTCP(tcpConnect, orderSet);
             return receiveString;
         }
 
@@ -513,7 +513,7 @@ namespace usbLan
             // prefix must not be added when copying it.
             string orderSet = "getWorkstatus?;";
 
-            string receiveString = Global1.sendOrderUSB(usbPort, orderSet);
+            string receiveString = Global.sendOrderUSB(usbPort, orderSet);
             // Convert.ToInt32 throws FormatException on any non-numeric text, including trailing
             // NUL padding, since nothing is trimmed here.
             int Int32Eqv = Convert.ToInt32(receiveString);
@@ -528,7 +528,7 @@ namespace usbLan
         {
             string orderSet = "getWorkstatus?;";
 
-            string receiveString = Global1.sendOrderTCP(tcpConnect, orderSet);
+            string receiveString = Global.sendOrderTCP(tcpConnect, orderSet);
             int Int32Eqv = Convert.ToInt32(receiveString);
             return Int32Eqv;
         }
@@ -550,14 +550,14 @@ namespace usbLan
             if (!powerstate)
             {
                 orderSetzero = "EMC:SetPowerSupply 0;";
-                receive = Global1.sendOrderUSB(usbPort, orderSetzero);
+                receive = Global.sendOrderUSB(usbPort, orderSetzero);
                 receiveString = receive;
             }
             else
             {
                 string orderSetone;
                 orderSetone = "EMC:SetPowerSupply 1;";
-                receive = Global1.sendOrderUSB(usbPort, orderSetone);
+                receive = Global.sendOrderUSB(usbPort, orderSetone);
                 receiveString = receive;
             }
             return receiveString;
@@ -577,7 +577,7 @@ namespace usbLan
             if (!powerstate)
             {
                 orderSetzero = "EMC:SetPowerSupply 0;";
-                receive = Global1.sendOrderTCP(tcpConnect, orderSetzero);
+                receive = Global.sendOrderTCP(tcpConnect, orderSetzero);
                 receiveString = receive;
 
             }
@@ -585,7 +585,7 @@ namespace usbLan
             {
                 string orderSetone;
                 orderSetone = "EMC:SetPowerSupply 1;";
-                receive = Global1.sendOrderTCP(tcpConnect, orderSetone);
+                receive = Global.sendOrderTCP(tcpConnect, orderSetone);
                 receiveString = receive;
             }
             return receiveString;
@@ -600,7 +600,7 @@ namespace usbLan
         public static bool GetPowerSupplyUSB(SerialPort usbPort)
         {
             string orderSet = "EMC:GetPowerSupply?;";
-            string receiveString = Global1.sendOrderUSB(usbPort, orderSet);
+            string receiveString = Global.sendOrderUSB(usbPort, orderSet);
 
             return (Convert.ToInt32(receiveString.TrimEnd('\0')) == 1);
         }
@@ -614,7 +614,7 @@ namespace usbLan
         {
             string orderSet = "EMC:GetPowerSupply?;";
 
-            string receiveString = Global1.sendOrderTCP(tcpConnect, orderSet);
+            string receiveString = Global.sendOrderTCP(tcpConnect, orderSet);
 
             return (Convert.ToInt32(receiveString.TrimEnd('\0')) == 1);
         }
@@ -635,7 +635,7 @@ namespace usbLan
 
             // The value is always formatted to one decimal place with a dot, so 3 is sent as "3.0"
             // and 2.25 is rounded by the "F1" format.
-            string receiveString = Global1.sendOrderUSB(usbPort, orderSet);
+            string receiveString = Global.sendOrderUSB(usbPort, orderSet);
             return receiveString;
         }
 
@@ -651,7 +651,7 @@ namespace usbLan
             string orderSet = "EMC:SetAGC " + (status ? "1" : "0") +
                 AGCvalue.ToString("F1", CultureInfo.InvariantCulture) + ";";
 
-            string receiveString = Global1.sendOrderTCP(tcpConnect, orderSet);
+            string receiveString = Global.sendOrderTCP(tcpConnect, orderSet);
             return receiveString;
         }
 
@@ -665,7 +665,7 @@ namespace usbLan
         public static bool GetAGCUSB(SerialPort usbPort, out decimal AgcValue, out decimal CuGain)
         {
             string orderSet = "EMC:GetAGC?;";
-            string receiveString = Global1.sendOrderUSB(usbPort, orderSet);
+            string receiveString = Global.sendOrderUSB(usbPort, orderSet);
             // The whole reply is NUL-trimmed before splitting, and the reply must hold three
             // comma-separated fields, "status,agc,gain"; fewer throws IndexOutOfRangeException and
             // leaves the out values unassigned.
@@ -688,7 +688,7 @@ namespace usbLan
         {
             string orderSet = "EMC:GetAGC?;";
 
-            string receiveString = Global1.sendOrderTCP(tcpConnect, orderSet);
+            string receiveString = Global.sendOrderTCP(tcpConnect, orderSet);
             // Same three-field "status,agc,gain" layout as the USB version; here both ends are
             // trimmed, unlike the other TCP readers.
             string[] arrString = receiveString.Trim('\0').Split(',');

@@ -17,7 +17,7 @@ namespace usbLan
         {
             // The "?" follows the channel number, for example "AT:GetLoop 2?;".
             string sendStr = "AT:GetLoop " + channelNumber + "?;";
-            string returnStr = Global1.sendOrderUSB(usbPort, sendStr);
+            string returnStr = Global.sendOrderUSB(usbPort, sendStr);
             return returnStr;
         }
 
@@ -30,7 +30,7 @@ namespace usbLan
         public static string getCycleSettingsTCP(Socket tcpConnect, int channelNumber)
         {
             string sendStr = "AT:GetLoop " + channelNumber + "?;";
-            string returnStr = Global1.sendOrderTCP(tcpConnect, sendStr);
+            string returnStr = Global.sendOrderTCP(tcpConnect, sendStr);
             return returnStr;
         }
 
@@ -43,7 +43,7 @@ namespace usbLan
         {
             // Takes no channel and asks the instrument for its protection status.
             string sendStr = "AT:GetProtectionStatus?;";
-            string returnStr = Global1.sendOrderUSB(usbPort, sendStr);
+            string returnStr = Global.sendOrderUSB(usbPort, sendStr);
             return returnStr;
         }
 
@@ -55,7 +55,7 @@ namespace usbLan
         public static string getProtectionStatusTCP(Socket tcpConnect)
         {
             string sendStr = "AT:GetProtectionStatus?;";
-            string returnStr = Global1.sendOrderTCP(tcpConnect, sendStr);
+            string returnStr = Global.sendOrderTCP(tcpConnect, sendStr);
             return returnStr;
         }
 
@@ -69,7 +69,7 @@ namespace usbLan
         {
             // Returns the raw reply; the caller has to parse the 0/1/2 mode out of it.
             string sendStr = "AT:GetStatus " + channelNumber + "?;";
-            string returnStr = Global1.sendOrderUSB(usbPort, sendStr);
+            string returnStr = Global.sendOrderUSB(usbPort, sendStr);
             return returnStr;
         }
 
@@ -82,7 +82,7 @@ namespace usbLan
         public static string getStatusTCP(Socket tcpConnect, int channelNumber)
         {
             string sendStr = "AT:GetStatus " + channelNumber + "?;";
-            string returnStr = Global1.sendOrderTCP(tcpConnect, sendStr);
+            string returnStr = Global.sendOrderTCP(tcpConnect, sendStr);
             return returnStr;
         }
 
@@ -95,7 +95,7 @@ namespace usbLan
         public static string getStepsizeUSB(SerialPort usbPort, int channelNumber)
         {
             string sendStr = "AT:GetStepsize " + channelNumber + "?;";
-            string returnStr = Global1.sendOrderUSB(usbPort, sendStr);
+            string returnStr = Global.sendOrderUSB(usbPort, sendStr);
             return returnStr;
         }
 
@@ -108,7 +108,7 @@ namespace usbLan
         public static string getStepsizeTCP(Socket tcpConnect, int channelNumber)
         {
             string sendStr = "AT:GetStepsize " + channelNumber + "?;";
-            string returnStr = Global1.sendOrderTCP(tcpConnect, sendStr);
+            string returnStr = Global.sendOrderTCP(tcpConnect, sendStr);
             return returnStr;
         }
 
@@ -122,7 +122,7 @@ namespace usbLan
         {
             // The reply is in the form "channel:step", so split it on ":" to get the step.
             string sendStr = "AT:GetStep " + channelNumber + "?;";
-            string returnStr = Global1.sendOrderUSB(usbPort, sendStr);
+            string returnStr = Global.sendOrderUSB(usbPort, sendStr);
             return returnStr;
         }
 
@@ -135,7 +135,7 @@ namespace usbLan
         public static string getFixedStepTCP(Socket tcpConnect, int channelNumber)
         {
             string sendStr = "AT:GetStep " + channelNumber + "?;";
-            string returnStr = Global1.sendOrderTCP(tcpConnect, sendStr);
+            string returnStr = Global.sendOrderTCP(tcpConnect, sendStr);
             return returnStr;
         }
 
@@ -150,7 +150,7 @@ namespace usbLan
             // The channel number is placed before the "?", the same as the other per-channel
             // queries.
             string sendStr = "AT:GetBits " + channelNumber + "?;";
-            string returnStr = Global1.sendOrderUSB(usbPort, sendStr);
+            string returnStr = Global.sendOrderUSB(usbPort, sendStr);
             return returnStr;
         }
 
@@ -163,7 +163,7 @@ namespace usbLan
         public static string getControlBitsTCP(Socket tcpConnect, int channelNumber)
         {
             string sendStr = "AT:GetBits " + channelNumber + "?;";
-            string returnStr = Global1.sendOrderTCP(tcpConnect, sendStr);
+            string returnStr = Global.sendOrderTCP(tcpConnect, sendStr);
             return returnStr;
         }
 
@@ -184,7 +184,7 @@ namespace usbLan
             // negative value would add another "-" and shift every field after it. A decimal
             // dwellTime is formatted with the invariant culture, so 0.1 is sent as "0.1".
             string sendStr = "AT:SetLoop " + channelNumber + "-" + startStep + "-" + stopStep + "-" + multiStepsize + "-" + dwellTime.ToString(CultureInfo.InvariantCulture) + "-" + loopCount + ";";
-            string returnStr = Global1.sendOrderUSB(usbPort, sendStr);
+            string returnStr = Global.sendOrderUSB(usbPort, sendStr);
             return returnStr;
         }
 
@@ -204,7 +204,7 @@ namespace usbLan
             // This uses the same "-" separated layout as the USB version, so negative numbers
             // change how the fields line up.
             string sendStr = "AT:SetLoop " + channelNumber + "-" + startStep + "-" + stopStep + "-" + multiStepsize + "-" + dwellTime.ToString(CultureInfo.InvariantCulture) + "-" + loopCount + ";";
-            string returnStr = Global1.sendOrderTCP(tcpConnect, sendStr);
+            string returnStr = Global.sendOrderTCP(tcpConnect, sendStr);
             return returnStr;
         }
 
@@ -225,7 +225,7 @@ namespace usbLan
             // Always sends exactly eight flags in order from channel 1 to 8; for example, channels
             // 1 and 3 give "AT:StartLoop 1,0,1,0,0,0,0,0;".
             string sendStr = "AT:StartLoop " + (channel1 ? "1," : "0,") + (channel2 ? "1," : "0,") + (channel3 ? "1," : "0,") + (channel4 ? "1," : "0,") + (channel5 ? "1," : "0,") + (channel6 ? "1," : "0,") + (channel7 ? "1," : "0,") + (channel8 ? "1" : "0") + ";";
-            string returnStr = Global1.sendOrderUSB(usbPort, sendStr);
+            string returnStr = Global.sendOrderUSB(usbPort, sendStr);
             return returnStr;
         }
 
@@ -245,7 +245,7 @@ namespace usbLan
         {
             // Sends the same eight-flag mask; the last flag has no trailing comma.
             string sendStr = "AT:StartLoop " + (channel1 ? "1," : "0,") + (channel2 ? "1," : "0,") + (channel3 ? "1," : "0,") + (channel4 ? "1," : "0,") + (channel5 ? "1," : "0,") + (channel6 ? "1," : "0,") + (channel7 ? "1," : "0,") + (channel8 ? "1" : "0") + ";";
-            string returnStr = Global1.sendOrderTCP(tcpConnect, sendStr);
+            string returnStr = Global.sendOrderTCP(tcpConnect, sendStr);
             return returnStr;
         }
 
@@ -260,7 +260,7 @@ namespace usbLan
             // For example, channel 2 with step 10 gives "AT:SetStep 2-10;". A negative step would
             // add a second "-".
             string sendStr = "AT:SetStep " + channelNumber + "-" + fixedStep + ";";
-            string returnStr = Global1.sendOrderUSB(usbPort, sendStr);
+            string returnStr = Global.sendOrderUSB(usbPort, sendStr);
             return returnStr;
         }
 
@@ -274,7 +274,7 @@ namespace usbLan
         {
             // Uses the same "channel-step" layout as the USB version.
             string sendStr = "AT:SetStep " + channelNumber + "-" + fixedStep + ";";
-            string returnStr = Global1.sendOrderTCP(tcpConnect, sendStr);
+            string returnStr = Global.sendOrderTCP(tcpConnect, sendStr);
             return returnStr;
         }
 
@@ -295,7 +295,7 @@ namespace usbLan
             // Uses the same eight-flag mask as StartLoop; flags set to 0 leave those channels out
             // of the command.
             string sendStr = "AT:StartStep " + (channel1 ? "1," : "0,") + (channel2 ? "1," : "0,") + (channel3 ? "1," : "0,") + (channel4 ? "1," : "0,") + (channel5 ? "1," : "0,") + (channel6 ? "1," : "0,") + (channel7 ? "1," : "0,") + (channel8 ? "1" : "0") + ";";
-            string returnStr = Global1.sendOrderUSB(usbPort, sendStr);
+            string returnStr = Global.sendOrderUSB(usbPort, sendStr);
             return returnStr;
         }
 
@@ -315,7 +315,7 @@ namespace usbLan
         {
             // Uses the same eight-flag mask, in order from channel 1 to channel 8.
             string sendStr = "AT:StartStep " + (channel1 ? "1," : "0,") + (channel2 ? "1," : "0,") + (channel3 ? "1," : "0,") + (channel4 ? "1," : "0,") + (channel5 ? "1," : "0,") + (channel6 ? "1," : "0,") + (channel7 ? "1," : "0,") + (channel8 ? "1" : "0") + ";";
-            string returnStr = Global1.sendOrderTCP(tcpConnect, sendStr);
+            string returnStr = Global.sendOrderTCP(tcpConnect, sendStr);
             return returnStr;
         }
 
@@ -336,7 +336,7 @@ namespace usbLan
             // The mask picks which channels stop; channels flagged 0 are not included in this
             // command.
             string sendStr = "AT:StopLoop " + (channel1 ? "1," : "0,") + (channel2 ? "1," : "0,") + (channel3 ? "1," : "0,") + (channel4 ? "1," : "0,") + (channel5 ? "1," : "0,") + (channel6 ? "1," : "0,") + (channel7 ? "1," : "0,") + (channel8 ? "1" : "0") + ";";
-            string returnStr = Global1.sendOrderUSB(usbPort, sendStr);
+            string returnStr = Global.sendOrderUSB(usbPort, sendStr);
             return returnStr;
         }
 
@@ -356,7 +356,7 @@ namespace usbLan
         {
             // Uses the same eight-flag stop mask, in order from channel 1 to channel 8.
             string sendStr = "AT:StopLoop " + (channel1 ? "1," : "0,") + (channel2 ? "1," : "0,") + (channel3 ? "1," : "0,") + (channel4 ? "1," : "0,") + (channel5 ? "1," : "0,") + (channel6 ? "1," : "0,") + (channel7 ? "1," : "0,") + (channel8 ? "1" : "0") + ";";
-            string returnStr = Global1.sendOrderTCP(tcpConnect, sendStr);
+            string returnStr = Global.sendOrderTCP(tcpConnect, sendStr);
             return returnStr;
         }
     }

@@ -17,7 +17,7 @@ namespace usbLan
         {
             // Uses the same layout as AT:GetLoop with the PS prefix, for example "PS:GetLoop 2?;".
             string sendStr = "PS:GetLoop " + channelNumber + "?;";
-            string returnStr = Global1.sendOrderUSB(usbPort, sendStr);
+            string returnStr = Global.sendOrderUSB(usbPort, sendStr);
             return returnStr;
         }
 
@@ -30,7 +30,7 @@ namespace usbLan
         public static string getCycleSettingsTCP(Socket tcpConnect, int channelNumber)
         {
             string sendStr = "PS:GetLoop " + channelNumber + "?;";
-            string returnStr = Global1.sendOrderTCP(tcpConnect, sendStr);
+            string returnStr = Global.sendOrderTCP(tcpConnect, sendStr);
             return returnStr;
         }
 
@@ -43,7 +43,7 @@ namespace usbLan
         {
             // Takes no channel, the same as the attenuator version.
             string sendStr = "PS:GetProtectionStatus?;";
-            string returnStr = Global1.sendOrderUSB(usbPort, sendStr);
+            string returnStr = Global.sendOrderUSB(usbPort, sendStr);
             return returnStr;
         }
 
@@ -55,7 +55,7 @@ namespace usbLan
         public static string getProtectionStatusTCP(Socket tcpConnect)
         {
             string sendStr = "PS:GetProtectionStatus?;";
-            string returnStr = Global1.sendOrderTCP(tcpConnect, sendStr);
+            string returnStr = Global.sendOrderTCP(tcpConnect, sendStr);
             return returnStr;
         }
 
@@ -69,7 +69,7 @@ namespace usbLan
         {
             // Returns the raw reply; the caller has to parse the 0/1/2 mode out of it.
             string sendStr = "PS:GetStatus " + channelNumber + "?;";
-            string returnStr = Global1.sendOrderUSB(usbPort, sendStr);
+            string returnStr = Global.sendOrderUSB(usbPort, sendStr);
             return returnStr;
         }
 
@@ -82,7 +82,7 @@ namespace usbLan
         public static string getStatusTCP(Socket tcpConnect, int channelNumber)
         {
             string sendStr = "PS:GetStatus " + channelNumber + "?;";
-            string returnStr = Global1.sendOrderTCP(tcpConnect, sendStr);
+            string returnStr = Global.sendOrderTCP(tcpConnect, sendStr);
             return returnStr;
         }
 
@@ -96,7 +96,7 @@ namespace usbLan
         {
             // The step size can differ per channel, so the channel is sent with the query.
             string sendStr = "PS:GetStepsize " + channelNumber + "?;";
-            string returnStr = Global1.sendOrderUSB(usbPort, sendStr);
+            string returnStr = Global.sendOrderUSB(usbPort, sendStr);
             return returnStr;
         }
 
@@ -109,7 +109,7 @@ namespace usbLan
         public static string getStepsizeTCP(Socket tcpConnect, int channelNumber)
         {
             string sendStr = "PS:GetStepsize " + channelNumber + "?;";
-            string returnStr = Global1.sendOrderTCP(tcpConnect, sendStr);
+            string returnStr = Global.sendOrderTCP(tcpConnect, sendStr);
             return returnStr;
         }
 
@@ -123,7 +123,7 @@ namespace usbLan
         {
             // The reply is in the form "channel:step".
             string sendStr = "PS:GetStep " + channelNumber + "?;";
-            string returnStr = Global1.sendOrderUSB(usbPort, sendStr);
+            string returnStr = Global.sendOrderUSB(usbPort, sendStr);
             return returnStr;
         }
 
@@ -136,7 +136,7 @@ namespace usbLan
         public static string getFixedStepTCP(Socket tcpConnect, int channelNumber)
         {
             string sendStr = "PS:GetStep " + channelNumber + "?;";
-            string returnStr = Global1.sendOrderTCP(tcpConnect, sendStr);
+            string returnStr = Global.sendOrderTCP(tcpConnect, sendStr);
             return returnStr;
         }
 
@@ -150,7 +150,7 @@ namespace usbLan
         {
             // The channel number is placed before the "?".
             string sendStr = "PS:GetBits " + channelNumber + "?;";
-            string returnStr = Global1.sendOrderUSB(usbPort, sendStr);
+            string returnStr = Global.sendOrderUSB(usbPort, sendStr);
             return returnStr;
         }
 
@@ -163,7 +163,7 @@ namespace usbLan
         public static string getControlBitsTCP(Socket tcpConnect, int channelNumber)
         {
             string sendStr = "PS:GetBits " + channelNumber + "?;";
-            string returnStr = Global1.sendOrderTCP(tcpConnect, sendStr);
+            string returnStr = Global.sendOrderTCP(tcpConnect, sendStr);
             return returnStr;
         }
 
@@ -184,7 +184,7 @@ namespace usbLan
             // negative value changes how the fields are split; dwellTime is formatted with the
             // invariant culture.
             string sendStr = "PS:SetLoop " + channelNumber + "-" + startStep + "-" + stopStep + "-" + multiStepsize + "-" + dwellTime.ToString(CultureInfo.InvariantCulture) + "-" + loopCount + ";";
-            string returnStr = Global1.sendOrderUSB(usbPort, sendStr);
+            string returnStr = Global.sendOrderUSB(usbPort, sendStr);
             return returnStr;
         }
 
@@ -203,7 +203,7 @@ namespace usbLan
         {
             // Uses the same "-" separated layout as the USB version.
             string sendStr = "PS:SetLoop " + channelNumber + "-" + startStep + "-" + stopStep + "-" + multiStepsize + "-" + dwellTime.ToString(CultureInfo.InvariantCulture) + "-" + loopCount + ";";
-            string returnStr = Global1.sendOrderTCP(tcpConnect, sendStr);
+            string returnStr = Global.sendOrderTCP(tcpConnect, sendStr);
             return returnStr;
         }
 
@@ -224,7 +224,7 @@ namespace usbLan
             // Always sends eight flags in order from channel 1 to 8, for example "PS:StartLoop
             // 1,0,1,0,0,0,0,0;".
             string sendStr = "PS:StartLoop " + (channel1 ? "1," : "0,") + (channel2 ? "1," : "0,") + (channel3 ? "1," : "0,") + (channel4 ? "1," : "0,") + (channel5 ? "1," : "0,") + (channel6 ? "1," : "0,") + (channel7 ? "1," : "0,") + (channel8 ? "1" : "0") + ";";
-            string returnStr = Global1.sendOrderUSB(usbPort, sendStr);
+            string returnStr = Global.sendOrderUSB(usbPort, sendStr);
             return returnStr;
         }
 
@@ -244,7 +244,7 @@ namespace usbLan
         {
             // Sends the same eight-flag mask over TCP.
             string sendStr = "PS:StartLoop " + (channel1 ? "1," : "0,") + (channel2 ? "1," : "0,") + (channel3 ? "1," : "0,") + (channel4 ? "1," : "0,") + (channel5 ? "1," : "0,") + (channel6 ? "1," : "0,") + (channel7 ? "1," : "0,") + (channel8 ? "1" : "0") + ";";
-            string returnStr = Global1.sendOrderTCP(tcpConnect, sendStr);
+            string returnStr = Global.sendOrderTCP(tcpConnect, sendStr);
             return returnStr;
         }
 
@@ -258,7 +258,7 @@ namespace usbLan
         {
             // For example, channel 2 with step 10 gives "PS:SetStep 2-10;".
             string sendStr = "PS:SetStep " + channelNumber + "-" + fixedStep + ";";
-            string returnStr = Global1.sendOrderUSB(usbPort, sendStr);
+            string returnStr = Global.sendOrderUSB(usbPort, sendStr);
             return returnStr;
         }
 
@@ -272,7 +272,7 @@ namespace usbLan
         {
             // Uses the same "channel-step" layout as the USB version.
             string sendStr = "PS:SetStep " + channelNumber + "-" + fixedStep + ";";
-            string returnStr = Global1.sendOrderTCP(tcpConnect, sendStr);
+            string returnStr = Global.sendOrderTCP(tcpConnect, sendStr);
             return returnStr;
         }
 
@@ -292,7 +292,7 @@ namespace usbLan
         {
             // Uses an eight-flag mask; flags set to 0 leave those channels out of the command.
             string sendStr = "PS:StartStep " + (channel1 ? "1," : "0,") + (channel2 ? "1," : "0,") + (channel3 ? "1," : "0,") + (channel4 ? "1," : "0,") + (channel5 ? "1," : "0,") + (channel6 ? "1," : "0,") + (channel7 ? "1," : "0,") + (channel8 ? "1" : "0") + ";";
-            string returnStr = Global1.sendOrderUSB(usbPort, sendStr);
+            string returnStr = Global.sendOrderUSB(usbPort, sendStr);
             return returnStr;
         }
 
@@ -312,7 +312,7 @@ namespace usbLan
         {
             // Uses the same eight-flag mask over TCP.
             string sendStr = "PS:StartStep " + (channel1 ? "1," : "0,") + (channel2 ? "1," : "0,") + (channel3 ? "1," : "0,") + (channel4 ? "1," : "0,") + (channel5 ? "1," : "0,") + (channel6 ? "1," : "0,") + (channel7 ? "1," : "0,") + (channel8 ? "1" : "0") + ";";
-            string returnStr = Global1.sendOrderTCP(tcpConnect, sendStr);
+            string returnStr = Global.sendOrderTCP(tcpConnect, sendStr);
             return returnStr;
         }
 
@@ -332,7 +332,7 @@ namespace usbLan
         {
             // The mask picks which channels stop their cycle.
             string sendStr = "PS:StopLoop " + (channel1 ? "1," : "0,") + (channel2 ? "1," : "0,") + (channel3 ? "1," : "0,") + (channel4 ? "1," : "0,") + (channel5 ? "1," : "0,") + (channel6 ? "1," : "0,") + (channel7 ? "1," : "0,") + (channel8 ? "1" : "0") + ";";
-            string returnStr = Global1.sendOrderUSB(usbPort, sendStr);
+            string returnStr = Global.sendOrderUSB(usbPort, sendStr);
             return returnStr;
         }
 
@@ -352,7 +352,7 @@ namespace usbLan
         {
             // Uses the same eight-flag stop mask over TCP.
             string sendStr = "PS:StopLoop " + (channel1 ? "1," : "0,") + (channel2 ? "1," : "0,") + (channel3 ? "1," : "0,") + (channel4 ? "1," : "0,") + (channel5 ? "1," : "0,") + (channel6 ? "1," : "0,") + (channel7 ? "1," : "0,") + (channel8 ? "1" : "0") + ";";
-            string returnStr = Global1.sendOrderTCP(tcpConnect, sendStr);
+            string returnStr = Global.sendOrderTCP(tcpConnect, sendStr);
             return returnStr;
         }
     }

@@ -17,7 +17,7 @@ namespace usbLan
             // Builds a command such as "SW:Sopen 5;". The channel number is sent unchecked, and
             // range checking is left to the instrument.
             string sendStr = "SW:Sopen " + channelNumber + ";";
-            string returnStr = Global1.sendOrderUSB(usbPort, sendStr);
+            string returnStr = Global.sendOrderUSB(usbPort, sendStr);
             return returnStr;
         }
 
@@ -30,7 +30,7 @@ namespace usbLan
         public static string openChannelTCP(Socket tcpConnect, int channelNumber)
         {
             string sendStr = "SW:Sopen " + channelNumber + ";";
-            string returnStr = Global1.sendOrderTCP(tcpConnect, sendStr);
+            string returnStr = Global.sendOrderTCP(tcpConnect, sendStr);
             return returnStr;
         }
 
@@ -47,7 +47,7 @@ namespace usbLan
             // The doubles are formatted with the invariant culture, so 1.5 is sent as "1.5"
             // whatever the machine's decimal separator, and the fields stay apart.
             string sendStr = "SW:Sloop " + channelNumber + "," + period.ToString(CultureInfo.InvariantCulture) + "," + width.ToString(CultureInfo.InvariantCulture) + ";";
-            string returnStr = Global1.sendOrderUSB(usbPort, sendStr);
+            string returnStr = Global.sendOrderUSB(usbPort, sendStr);
             return returnStr;
         }
 
@@ -63,7 +63,7 @@ namespace usbLan
         {
             // Formats a decimal period or width with the invariant culture, like the USB version.
             string sendStr = "SW:Sloop " + channelNumber + "," + period.ToString(CultureInfo.InvariantCulture) + "," + width.ToString(CultureInfo.InvariantCulture) + ";";
-            string returnStr = Global1.sendOrderTCP(tcpConnect, sendStr);
+            string returnStr = Global.sendOrderTCP(tcpConnect, sendStr);
             return returnStr;
         }
 
@@ -82,7 +82,7 @@ namespace usbLan
             for (int i = 0; i < channelNumbers.Length; i++)
                 sendStr += channelNumbers[i] + ",";
             sendStr += width.ToString(CultureInfo.InvariantCulture) + ";";
-            string returnStr = Global1.sendOrderUSB(usbPort, sendStr);
+            string returnStr = Global.sendOrderUSB(usbPort, sendStr);
             return returnStr;
         }
 
@@ -101,7 +101,7 @@ namespace usbLan
             for (int i = 0; i < channelNumbers.Length; i++)
                 sendStr += channelNumbers[i] + ",";
             sendStr += width.ToString(CultureInfo.InvariantCulture) + ";";
-            string returnStr = Global1.sendOrderTCP(tcpConnect, sendStr);
+            string returnStr = Global.sendOrderTCP(tcpConnect, sendStr);
             return returnStr;
         }
 
@@ -112,7 +112,7 @@ namespace usbLan
         public static string closeChannelUSB(SerialPort usbPort)
         {
             string sendStr = "SW:Close;";
-            string returnStr = Global1.sendOrderUSB(usbPort, sendStr);
+            string returnStr = Global.sendOrderUSB(usbPort, sendStr);
             return returnStr;
         }
 
@@ -123,7 +123,7 @@ namespace usbLan
         public static string closeChannelTCP(Socket tcpConnect)
         {
             string sendStr = "SW:Close;";
-            string returnStr = Global1.sendOrderTCP(tcpConnect, sendStr);
+            string returnStr = Global.sendOrderTCP(tcpConnect, sendStr);
             return returnStr;
         }
     }

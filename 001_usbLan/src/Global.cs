@@ -6,7 +6,7 @@ using System.Threading;
 
 namespace usbLan
 {
-    class Global1
+    class Global
     {
         /// <summary>
         /// Writes the command and then polls for a reply, so every command sent this way must end
