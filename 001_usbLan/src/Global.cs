@@ -18,38 +18,30 @@ namespace usbLan
 
             int n = 0, count = 0, readLen = 0;
             byte[] readBuf = new byte[512];
-            try
+            // Waits up to about 1.5 s (150 polls of 10 ms) for the first byte; if none
+            // arrives, the loop below still runs and the result may be empty.
+            for (int i = 0; i < 150; i++)
             {
-                // Waits up to about 1.5 s (150 polls of 10 ms) for the first byte; if none
-                // arrives, the loop below still runs and the result may be empty.
-                for (int i = 0; i < 150; i++)
-                {
-                    n = usbPort.BytesToRead;
-                    if (n > 0) break;
-                    Thread.Sleep(10);
-                }
-                // Keeps reading until more than five empty polls have been seen, so a reply may
-                // arrive in pieces. The count is not reset when data arrives, so the gaps add up
-                // across the whole read.
-                for (int i = 0; i < 150; i++)
-                {
-                    int num = usbPort.BytesToRead;
-                    // Reads at readLen so each piece is appended. A reply longer than 512 bytes
-                    // throws here.
-                    if (num > 0) usbPort.Read(readBuf, readLen, num);
-                    if (num == 0)
-                    {
-                        count++;
-                        Thread.Sleep(10);
-                        if (count > 5) break;
-                    }
-                    else readLen += num;
-                }
+                n = usbPort.BytesToRead;
+                if (n > 0) break;
+                Thread.Sleep(10);
             }
-            catch
+            // Keeps reading until more than five empty polls have been seen, so a reply may
+            // arrive in pieces. The count is not reset when data arrives, so the gaps add up
+            // across the whole read.
+            for (int i = 0; i < 150; i++)
             {
-                // A read error or an overlong reply reaches the caller, not a shortened reply.
-                throw;
+                int num = usbPort.BytesToRead;
+                // Reads at readLen so each piece is appended. A reply longer than 512 bytes
+                // throws here.
+                if (num > 0) usbPort.Read(readBuf, readLen, num);
+                if (num == 0)
+                {
+                    count++;
+                    Thread.Sleep(10);
+                    if (count > 5) break;
+                }
+                else readLen += num;
             }
             // Only the trailing newline is removed; any other line ending stays in the string.
             return Encoding.UTF8.GetString(readBuf, 0, readLen).TrimEnd('\n');
@@ -62,14 +54,7 @@ namespace usbLan
         public static string sendOrderTCP(Socket tcpConnect, string sendStr)
         {
             tcpConnect.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.SendTimeout, 100);
-            try
-            {
-                tcpConnect.Send(Encoding.UTF8.GetBytes(sendStr));
-            }
-            catch
-            {
-                throw;
-            }
+            tcpConnect.Send(Encoding.UTF8.GetBytes(sendStr));
             tcpConnect.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReceiveTimeout, 100);
             string getMsg = "";
             int n = 0, errorCount = 0;
