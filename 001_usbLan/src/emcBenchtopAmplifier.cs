@@ -317,11 +317,11 @@ namespace usbLan
             // The reply must hold at least two comma-separated fields, "status,power"; with no
             // comma arrString has one element and arrString[1] throws IndexOutOfRangeException
             // before alcPower is assigned.
-            bool outout_status = (Convert.ToInt32(arrString[0].TrimEnd('\0')) == 1);
+            bool alc_status = (Convert.ToInt32(arrString[0].TrimEnd('\0')) == 1);
             // Only the first field is NUL-trimmed, so NUL padding after the power value makes this
             // parse throw FormatException.
             alcPower = Convert.ToDecimal(arrString[1], CultureInfo.InvariantCulture);
-            return outout_status;
+            return alc_status;
         }
 
         /// <summary>
@@ -338,9 +338,9 @@ namespace usbLan
             string[] arrString = receiveString.Split(',');
             // Same two-field "status,power" layout as the USB version; a reply without a comma
             // throws IndexOutOfRangeException on the next line.
-            bool outout_status = (Convert.ToInt32(arrString[0].TrimEnd('\0')) == 1);
+            bool alc_status = (Convert.ToInt32(arrString[0].TrimEnd('\0')) == 1);
             alcPower = Convert.ToDecimal(arrString[1], CultureInfo.InvariantCulture);
-            return outout_status;
+            return alc_status;
         }
 
         /// <summary>
@@ -449,14 +449,13 @@ namespace usbLan
             string orderSet = "EMC:GetAttRange?;";
 
             string receiveString = Global.sendOrderUSB(usbPort, orderSet);
-            // Same "low-high" split as the frequency range; the array is named frequency_range but
-            // holds the attenuation bounds, with element 0 as the low end and element 1 as the
-            // high end.
+            // Same "low-high" split as the frequency range, with element 0 as the low end and
+            // element 1 as the high end.
             string[] arrString = receiveString.Split('-');
-            decimal[] frequency_range = new decimal[2];
-            frequency_range[0] = Convert.ToDecimal(arrString[0], CultureInfo.InvariantCulture);
-            frequency_range[1] = Convert.ToDecimal(arrString[1], CultureInfo.InvariantCulture);
-            return frequency_range;
+            decimal[] attenuation_range = new decimal[2];
+            attenuation_range[0] = Convert.ToDecimal(arrString[0], CultureInfo.InvariantCulture);
+            attenuation_range[1] = Convert.ToDecimal(arrString[1], CultureInfo.InvariantCulture);
+            return attenuation_range;
         }
 
         /// <summary>
@@ -470,10 +469,10 @@ namespace usbLan
 
             string receiveString = Global.sendOrderTCP(tcpConnect, orderSet);
             string[] arrString = receiveString.Split('-');
-            decimal[] frequency_range = new decimal[2];
-            frequency_range[0] = Convert.ToDecimal(arrString[0], CultureInfo.InvariantCulture);
-            frequency_range[1] = Convert.ToDecimal(arrString[1], CultureInfo.InvariantCulture);
-            return frequency_range;
+            decimal[] attenuation_range = new decimal[2];
+            attenuation_range[0] = Convert.ToDecimal(arrString[0], CultureInfo.InvariantCulture);
+            attenuation_range[1] = Convert.ToDecimal(arrString[1], CultureInfo.InvariantCulture);
+            return attenuation_range;
         }
 
 
@@ -516,8 +515,7 @@ namespace usbLan
             string receiveString = Global.sendOrderUSB(usbPort, orderSet);
             // Convert.ToInt32 throws FormatException on any non-numeric text, including trailing
             // NUL padding, since nothing is trimmed here.
-            int Int32Eqv = Convert.ToInt32(receiveString);
-            return Int32Eqv;
+            return Convert.ToInt32(receiveString);
         }
         /// <summary>
         /// send instruction for reading the status of power amplifier from the device
@@ -529,8 +527,7 @@ namespace usbLan
             string orderSet = "getWorkstatus?;";
 
             string receiveString = Global.sendOrderTCP(tcpConnect, orderSet);
-            int Int32Eqv = Convert.ToInt32(receiveString);
-            return Int32Eqv;
+            return Convert.ToInt32(receiveString);
         }
 
         /// <summary>
@@ -542,23 +539,17 @@ namespace usbLan
         public static string SetPowerSupplyUSB(SerialPort usbPort, bool powerstate)
         {
             string receiveString = "";
-            string orderSetzero;
-
-            string receive;
             // Both branches differ only in the trailing digit, 0 for off and 1 for on, which is
             // the same encoding the other setters build with a conditional.
             if (!powerstate)
             {
-                orderSetzero = "EMC:SetPowerSupply 0;";
-                receive = Global.sendOrderUSB(usbPort, orderSetzero);
-                receiveString = receive;
+                string orderSetzero = "EMC:SetPowerSupply 0;";
+                receiveString = Global.sendOrderUSB(usbPort, orderSetzero);
             }
             else
             {
-                string orderSetone;
-                orderSetone = "EMC:SetPowerSupply 1;";
-                receive = Global.sendOrderUSB(usbPort, orderSetone);
-                receiveString = receive;
+                string orderSetone = "EMC:SetPowerSupply 1;";
+                receiveString = Global.sendOrderUSB(usbPort, orderSetone);
             }
             return receiveString;
         }
@@ -571,22 +562,16 @@ namespace usbLan
         public static string SetPowerSupplyTCP(Socket tcpConnect, bool powerstate)
         {
             string receiveString = "";
-            string orderSetzero;
-
-            string receive;
             if (!powerstate)
             {
-                orderSetzero = "EMC:SetPowerSupply 0;";
-                receive = Global.sendOrderTCP(tcpConnect, orderSetzero);
-                receiveString = receive;
+                string orderSetzero = "EMC:SetPowerSupply 0;";
+                receiveString = Global.sendOrderTCP(tcpConnect, orderSetzero);
 
             }
             else
             {
-                string orderSetone;
-                orderSetone = "EMC:SetPowerSupply 1;";
-                receive = Global.sendOrderTCP(tcpConnect, orderSetone);
-                receiveString = receive;
+                string orderSetone = "EMC:SetPowerSupply 1;";
+                receiveString = Global.sendOrderTCP(tcpConnect, orderSetone);
             }
             return receiveString;
         }
@@ -671,10 +656,10 @@ namespace usbLan
             // leaves the out values unassigned.
             string[] arrString = receiveString.Trim('\0').Split(',');
             // This TrimEnd is redundant after the Trim above, but it is harmless.
-            bool outout_status = (Convert.ToInt32(arrString[0].TrimEnd('\0')) == 1);
+            bool agc_status = (Convert.ToInt32(arrString[0].TrimEnd('\0')) == 1);
             AgcValue = Convert.ToDecimal(arrString[1], CultureInfo.InvariantCulture);
             CuGain = Convert.ToDecimal(arrString[2], CultureInfo.InvariantCulture);
-            return outout_status;
+            return agc_status;
         }
 
         /// <summary>
@@ -692,10 +677,10 @@ namespace usbLan
             // Same three-field "status,agc,gain" layout as the USB version; here both ends are
             // trimmed, unlike the other TCP readers.
             string[] arrString = receiveString.Trim('\0').Split(',');
-            bool outout_status = (Convert.ToInt32(arrString[0].TrimEnd('\0')) == 1);
+            bool agc_status = (Convert.ToInt32(arrString[0].TrimEnd('\0')) == 1);
             AgcValue = Convert.ToDecimal(arrString[1], CultureInfo.InvariantCulture);
             CuGain = Convert.ToDecimal(arrString[2], CultureInfo.InvariantCulture);
-            return outout_status;
+            return agc_status;
         }
     }
 }
