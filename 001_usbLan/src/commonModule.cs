@@ -134,8 +134,7 @@ namespace usbLan
         /// <returns>null when False</returns>
         public static string[] getLocalIPs()
         {
-            string[] localIPs = null;
-            System.Collections.Generic.List<string> ipList = new System.Collections.Generic.List<string>();
+            List<string> ipList = new List<string>();
             try
             {
                 string localName = Dns.GetHostName();
@@ -144,7 +143,7 @@ namespace usbLan
                 {
                     // Keeps only IPv4 addresses. If the DNS lookup fails, the result is an empty
                     // array, not null, despite the summary.
-                    if (ip.AddressFamily.ToString() == "InterNetwork")
+                    if (ip.AddressFamily == AddressFamily.InterNetwork)
                     {
                         ipList.Add(ip.ToString());
                     }
@@ -154,8 +153,7 @@ namespace usbLan
             {
 
             }
-            localIPs = ipList.ToArray();
-            return localIPs;
+            return ipList.ToArray();
         }
 
         /// <summary>
