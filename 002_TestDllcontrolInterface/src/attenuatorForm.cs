@@ -15,7 +15,7 @@ namespace TestDll.controlInterface
         /// Replies are matched against these codes as whole, case-sensitive strings. Any extra
         /// character makes a reply count as success.
         /// </summary>
-        string[] e2Strings = { "E1", "E2", "E3", "E4", "E5" };
+        string[] errorCodes = { "E1", "E2", "E3", "E4", "E5" };
 
         public attenuatorForm()
         {
@@ -54,14 +54,14 @@ namespace TestDll.controlInterface
         private void btRefreshLocalIP_Click(object sender, EventArgs e)
         {
             cbbLocalIP.Items.Clear();
-            string[] coms = usbLan.commonModule.getLocalIPs();
-            for (int i = 0; i < coms.Length; i++)
+            string[] localIPs = usbLan.commonModule.getLocalIPs();
+            for (int i = 0; i < localIPs.Length; i++)
             {
-                cbbLocalIP.Items.Add(coms[i]);
+                cbbLocalIP.Items.Add(localIPs[i]);
             }
-            if (coms.Length > 0)
+            if (localIPs.Length > 0)
             {
-                cbbLocalIP.Text = coms[0];
+                cbbLocalIP.Text = localIPs[0];
             }
         }
 
@@ -245,7 +245,7 @@ namespace TestDll.controlInterface
         {
             string str = "";
             //check whether hava error flags in the string
-            if (Array.IndexOf(e2Strings, recStr) >= 0)
+            if (Array.IndexOf(errorCodes, recStr) >= 0)
             {
                // Only an exact match with one of the listed codes is turned into a description.
                str = usbLan.commonModule.queryErrorDescription(recStr);

@@ -80,7 +80,7 @@ namespace TestDll.controlInterface
         /// These are the device error codes recognised by checkReceiveString. queryErrorDescription
         /// turns them into readable text.
         /// </summary>
-        private string[] e2Strings = new string[5] { "E1", "E2", "E3", "E4", "E5" };
+        private string[] errorCodes = new string[5] { "E1", "E2", "E3", "E4", "E5" };
         private GroupBox gbFixed;
         private GroupBox gbCycle;
         private RadioButton rbInformation;
@@ -301,7 +301,7 @@ namespace TestDll.controlInterface
                 // run first; an empty or non-numeric tbControlBits throws here and the catch shows
                 // the stepsize failure text even if the stepsize was read. For example, 6 bits and
                 // a 0.5 dB stepsize give 64 entries: 0, 0.5, … 31.5.
-                for (int i = 0; i < Math.Pow(2, (double)Convert.ToInt32(tbControlBits.Text)); i++)
+                for (int i = 0; i < Math.Pow(2, Convert.ToInt32(tbControlBits.Text)); i++)
                 {
                     // Item position i is the step index. The set and cycle calls send
                     // SelectedIndex, not the dB value, so the order of these lists must stay i ×
@@ -580,7 +580,7 @@ namespace TestDll.controlInterface
         }
 
         /// <summary>
-        /// Only an exact match of a whole reply to one of e2Strings counts as a device error; replies
+        /// Only an exact match of a whole reply to one of errorCodes counts as a device error; replies
         /// joined by line breaks are checked one by one, and the first error found is described. Any
         /// other text, including an empty string, returns rightHints.
         /// </summary>
@@ -588,7 +588,7 @@ namespace TestDll.controlInterface
         {
             string hintStr = "";
             string errorStr = Array.Find(recStr.Split(new string[] { "\r\n" }, StringSplitOptions.None),
-                                         reply => Array.IndexOf(e2Strings, reply) >= 0);
+                                         reply => Array.IndexOf(errorCodes, reply) >= 0);
             if (errorStr != null)
             {
                 hintStr = commonModule.queryErrorDescription(errorStr);

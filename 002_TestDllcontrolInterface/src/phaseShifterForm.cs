@@ -12,7 +12,7 @@ namespace TestDll.controlInterface
         /// Replies that exactly match one of these strings are treated as device error codes. Any
         /// other reply counts as success.
         /// </summary>
-        string[] e2Strings = { "E1", "E2", "E3", "E4", "E5" };
+        string[] errorCodes = { "E1", "E2", "E3", "E4", "E5" };
         public phaseShifterForm()
         {
             InitializeComponent();
@@ -38,29 +38,29 @@ namespace TestDll.controlInterface
         private void btRefreshCOMx_Click(object sender, EventArgs e)
         {
             cbbCOMx.Items.Clear();
-            string[] saAvaliablePort = usbLan.commonModule.getCOMnames();
-            for (int i = 0; i < saAvaliablePort.Length; i++)
+            string[] comNames = usbLan.commonModule.getCOMnames();
+            for (int i = 0; i < comNames.Length; i++)
             {
-                cbbCOMx.Items.Add(saAvaliablePort[i]);
+                cbbCOMx.Items.Add(comNames[i]);
             }
-            if (saAvaliablePort.Length > 0)
+            if (comNames.Length > 0)
             {
                 // Preselects the first port found. With no ports, the list is empty and the text
                 // is left unchanged.
-                cbbCOMx.Text = saAvaliablePort[0];
+                cbbCOMx.Text = comNames[0];
             }
         }
         private void btRefreshLocalIP_Click(object sender, EventArgs e)
         {
             cbbLocalIP.Items.Clear();
-            string[] laAvaliablePort = usbLan.commonModule.getLocalIPs();
-            for (int i = 0; i < laAvaliablePort.Length; i++)
+            string[] localIPs = usbLan.commonModule.getLocalIPs();
+            for (int i = 0; i < localIPs.Length; i++)
             {
-                cbbLocalIP.Items.Add(laAvaliablePort[i]);
+                cbbLocalIP.Items.Add(localIPs[i]);
             }
-            if (laAvaliablePort.Length > 0)
+            if (localIPs.Length > 0)
             {
-                cbbLocalIP.Text = laAvaliablePort[0];
+                cbbLocalIP.Text = localIPs[0];
             }
         }
         private void rbUSB_Click(object sender, EventArgs e)
@@ -244,7 +244,7 @@ namespace TestDll.controlInterface
         {
             string HintString = "";
             //检查 - Returned string IS NOT  Valid 
-            if (Array.IndexOf(e2Strings, recStr) >= 0)
+            if (Array.IndexOf(errorCodes, recStr) >= 0)
             {
                 HintString = usbLan.commonModule.queryErrorDescription(recStr);
             }

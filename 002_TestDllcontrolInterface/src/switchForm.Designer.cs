@@ -112,7 +112,7 @@ namespace TestDll.controlInterface
             this.btOpenChannel.TabIndex = 2;
             this.btOpenChannel.Text = "ON";
             this.btOpenChannel.UseVisualStyleBackColor = true;
-            this.btOpenChannel.Click += new System.EventHandler(this.btOpenChannel_Click_1);
+            this.btOpenChannel.Click += new System.EventHandler(this.btOpenChannel_Click);
             // 
             // nudPeriod
             // 

@@ -168,7 +168,7 @@ namespace TestDll.controlInterface
             }
         }
 
-        private void btOpenChannel_Click_1(object sender, EventArgs e)
+        private void btOpenChannel_Click(object sender, EventArgs e)
         {
             // Index 0 ("J1") maps to channel 1, and index 7 ("J8") maps to channel 8.
             int channel = cbbChannel.SelectedIndex + 1;
