@@ -1,5 +1,5 @@
 // Device stand-in, not part of the product: these machines have none of the RF instruments that
-// 001_usbLan drives, so this plain console program answers every command the library sends, as
+// usbLan drives, so this plain console program answers every command the library sends, as
 // shared/DEVICE.md describes, and keeps the state that the setting commands change. It listens on
 // 127.0.0.1 (port from the command line, default 5100); socat bridges /dev/ttyUSB0 to it
 // (stubs/start.sh). Run: mono deviceStandIn.exe [port]

@@ -10,7 +10,7 @@ set -eu
 [ -n "${DISPLAY:-}" ] || exec xvfb-run -a -s "-screen 0 1280x1024x24 -noreset" bash "$0" "$@"
 here=$(cd "$(dirname "$0")" && pwd)
 out=$here/bin/Debug/net48
-program=$here/../002_TestDllcontrolInterface/bin/Debug/net48/TestDllcontrolInterface.exe
+program=$here/../TestDll.controlInterface/bin/Debug/net48/TestDllcontrolInterface.exe
 [ -f "$program" ] && [ -f "$out/modemShim.so" ] || dotnet build "$here/../rfControl.slnx" -nologo -v q
 if ! pgrep -f "deviceStandIn.exe 5100" > /dev/null; then
     setsid nohup mono "$out/deviceStandIn.exe" 5100 > /tmp/deviceStandIn.log 2>&1 &
